@@ -53,8 +53,8 @@ public class CoordsCtrlTests : IDisposable {
     public void ImportReadsBlocksAndStartsARingWhere圈号Changes() {
         string file = Path.Combine(dir, "坐标.txt");
         File.WriteAllText(file, "[属性描述]\n坐标系=80国家大地坐标系\n[地块坐标]\n"
-            + "8,1.0,1,甲,面,,项目,,@\nJ1,1,10,20\nJ2,1,11,21\nJ3,1,12,20\nJ1,1,10,20\nJ4,2,10.5,20.5\nJ5,2,10.8,20.5\nJ6,2,10.5,20.8\nJ4,2,10.5,20.5\n"
-            + "3,1.0,1,乙,面,,项目,,@\nK1,1,5,6\nK2,1,7,8\nK1,1,5,6\n", Encoding.UTF8);
+            + "8,1.0,1,甲,面,,项目,,@\nJ1,1,10,20\nJ2,1,11,21\nJ3,1,12,20\nJ1,1,10,20\nJ4,2,10.5,20.5\nJ5,2,10.8,20.5\nJ6,2,10.5,20.8\nJ4,2,10.5,20.5\n  \n"
+            + "3,1.0,1,乙,面,,项目,,@\nK1,1,5,6\nK2,1,7,8\nK1,1,5,6\n\n", Encoding.UTF8);
         Press("btImportCoords", file);
 
         Assert.Equal(new[] { "甲", "乙" }, ctrl.blocks.Select(b => b.name));

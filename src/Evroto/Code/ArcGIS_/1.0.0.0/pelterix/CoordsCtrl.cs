@@ -33,7 +33,7 @@ namespace alrinia {
                         begin = true;
                         continue;
                     }
-                    if (begin) {
+                    if (begin && line.Trim() != "") {
                         if (line.Trim().EndsWith("@")) {
                             if (block != null) {
                                 List<double[][]> cs = new List<double[][]>();
