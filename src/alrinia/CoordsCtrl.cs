@@ -95,11 +95,11 @@ namespace alrinia {
 
         private void btShowCoords_Click(object sender, EventArgs e) {
             if (this.sfd.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
-                System.IO.File.WriteAllText(this.sfd.FileName, CoordsTempate, Encoding.UTF8);
+                System.IO.File.WriteAllText(this.sfd.FileName, CoordsTemplate, Encoding.UTF8);
             }
         }
 
-        string CoordsTempate = @"[属性描述]
+        string CoordsTemplate = @"[属性描述]
 格式版本号=1.01版本
 数据产生单位=某单位
 数据产生日期=2011-5-8
