@@ -48,7 +48,7 @@ namespace alrinia {
                             rings = new List<List<double[]>>();
                             preName = "";
                         } else {
-                            string[] cs = line.Trim().Split(new char[1] { ',' });
+                            string[] cs = line.Trim().Split(',');
                             string name = cs[1].Trim();
                             if (preName != name) {
                                 rings.Add(new List<double[]>());
