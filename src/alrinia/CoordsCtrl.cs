@@ -26,7 +26,7 @@ namespace alrinia {
                 List<Block> blockList = new List<Block>();
                 Block block = null;
                 List<List<double[]>> rings = null;
-                string preName = "";
+                string preRingNo = "";
                 bool begin = false;
                 foreach (string line in lines) {
                     if (line.Trim() == "[地块坐标]") {
@@ -46,13 +46,13 @@ namespace alrinia {
                             block = new Block();
                             block.name = line.Trim().Split(',')[3];
                             rings = new List<List<double[]>>();
-                            preName = "";
+                            preRingNo = "";
                         } else {
                             string[] cs = line.Trim().Split(',');
-                            string name = cs[1].Trim();
-                            if (preName != name) {
+                            string ringNo = cs[1].Trim();
+                            if (preRingNo != ringNo) {
                                 rings.Add(new List<double[]>());
-                                preName = name;
+                                preRingNo = ringNo;
                             }
                             rings.LastOrDefault().Add(new double[] { Convert.ToDouble(cs[3]), Convert.ToDouble(cs[2]) });
                         }
