@@ -78,7 +78,7 @@ public class CoordsCtrlTests : IDisposable {
     [Fact]
     public void TemplateSavesAFileThatImportsBack() {
         string file = Path.Combine(dir, "模板.txt");
-        Press("btShowCoords", file);
+        Press("btCoordsTemplate", file);
         Press("btImportCoords", file);
 
         Assert.Equal(new[] { "地块1", "地块2" }, ctrl.blocks.Select(b => b.name));

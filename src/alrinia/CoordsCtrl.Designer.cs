@@ -28,7 +28,7 @@ namespace alrinia {
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader4 = new System.Windows.Forms.ColumnHeader();
-            this.btShowCoords = new System.Windows.Forms.Button();
+            this.btCoordsTemplate = new System.Windows.Forms.Button();
             this.btImportCoords = new System.Windows.Forms.Button();
             this.listBlocks = new System.Windows.Forms.ListView();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
@@ -75,15 +75,15 @@ namespace alrinia {
             this.columnHeader4.Text = "纵坐标";
             this.columnHeader4.Width = 150;
             // 
-            // btShowCoords
+            // btCoordsTemplate
             // 
-            this.btShowCoords.Location = new System.Drawing.Point(83, 1);
-            this.btShowCoords.Name = "btShowCoords";
-            this.btShowCoords.Size = new System.Drawing.Size(75, 23);
-            this.btShowCoords.TabIndex = 6;
-            this.btShowCoords.Text = "坐标模板";
-            this.btShowCoords.UseVisualStyleBackColor = true;
-            this.btShowCoords.Click += new System.EventHandler(this.btShowCoords_Click);
+            this.btCoordsTemplate.Location = new System.Drawing.Point(83, 1);
+            this.btCoordsTemplate.Name = "btCoordsTemplate";
+            this.btCoordsTemplate.Size = new System.Drawing.Size(75, 23);
+            this.btCoordsTemplate.TabIndex = 6;
+            this.btCoordsTemplate.Text = "坐标模板";
+            this.btCoordsTemplate.UseVisualStyleBackColor = true;
+            this.btCoordsTemplate.Click += new System.EventHandler(this.btCoordsTemplate_Click);
             // 
             // btImportCoords
             // 
@@ -133,7 +133,7 @@ namespace alrinia {
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.listCoords);
-            this.Controls.Add(this.btShowCoords);
+            this.Controls.Add(this.btCoordsTemplate);
             this.Controls.Add(this.btImportCoords);
             this.Controls.Add(this.listBlocks);
             this.Name = "CoordsCtrl";
@@ -148,7 +148,7 @@ namespace alrinia {
         private System.Windows.Forms.ColumnHeader columnHeader2;
         private System.Windows.Forms.ColumnHeader columnHeader3;
         private System.Windows.Forms.ColumnHeader columnHeader4;
-        private System.Windows.Forms.Button btShowCoords;
+        private System.Windows.Forms.Button btCoordsTemplate;
         private System.Windows.Forms.Button btImportCoords;
         private System.Windows.Forms.ListView listBlocks;
         private System.Windows.Forms.ColumnHeader columnHeader1;

@@ -93,7 +93,7 @@ namespace alrinia {
             }
         }
 
-        private void btShowCoords_Click(object sender, EventArgs e) {
+        private void btCoordsTemplate_Click(object sender, EventArgs e) {
             if (this.sfd.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
                 System.IO.File.WriteAllText(this.sfd.FileName, CoordsTemplate, Encoding.UTF8);
             }
